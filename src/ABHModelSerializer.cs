@@ -1,0 +1,656 @@
+using System;
+using System.Collections.Generic;
+using ABH.Shared.BalancingData;
+using ABH.Shared.Interfaces;
+using ABH.Shared.Models.Character;
+using ABH.Shared.Models.Generic;
+using ABH.Shared.Models.InventoryItems;
+using Chimera.Library.Components.Models;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using ABH.Shared.Generic;
+using ABH.Shared.DTOs;
+using ABH.Shared.Events.BalancingData;
+using ABH.Shared.Models;
+/// <summary>
+/// Precompiled TypeModel for the shared models. Each known type is tied to a fixed integer key, and
+/// the Write overloads are grouped per type in the same order as that table.
+/// </summary>
+public sealed class ABHModelSerializer : TypeModel
+{
+	/// <summary>
+	/// Maps each type to its numeric key. It is filled once in the static constructor and never
+	/// changed afterwards, so concurrent lookups need no locking.
+	/// </summary>
+	private static readonly Dictionary<Type, int> knownTypes;
+	public ABHModelSerializer()
+	{
+	}
+	/// <summary>
+	/// Runs once per AppDomain, before the first use of this class. If the initializer below
+	/// throws, every later use of the class fails with TypeInitializationException.
+	/// </summary>
+	static ABHModelSerializer()
+	{
+		// Keys are assigned in sequence from 3 to 146 with no gaps. Because a key identifies a
+		// type in the encoded data, changing or reusing a number would decode existing data as the
+		// wrong type. Add new types with a new number at the end. The collection initializer calls
+		// Add, so listing the same Type twice throws ArgumentException here. Two different types
+		// may share a number without any error, so check uniqueness by hand. Interfaces, enums and
+		// closed KeyValuePair types each get their own key, separate from any concrete class that
+		// uses them.
+		knownTypes = new Dictionary<Type, int>
+		{
+			{typeof(BirdBalancingData) , 3 },
+			{typeof(PigBalancingData) , 4 },
+			{typeof(BattleBalancingData) , 5 },
+			{typeof(ChronicleCaveBattleBalancingData) , 6 },
+			{typeof(BattleParticipantTableBalancingData) , 7 },
+			{typeof(ChronicleCaveBattleParticipantTableBalancingData) , 8 },
+			{typeof(ChronicleCaveFloorBalancingData) , 9 },
+			{typeof(ClientConfigBalancingData) , 10 },
+			{typeof(BonusPerFriendBalancingData) , 11 },
+			{typeof(HotspotBalancingData) , 12 },
+			{typeof(ChronicleCaveHotspotBalancingData) , 13 },
+			{typeof(ChronicleCaveBalancingData) , 14 },
+			{typeof(ConditionalInventoryBalancingData) , 15 },
+			{typeof(CustomMessageBalancingData) , 16 },
+			{typeof(IInventoryItemBalancingData) , 17 },
+			{typeof(EventItemBalancingData) , 18 },
+			{typeof(MasteryItemBalancingData) , 19 },
+			{typeof(EventBalancingData) , 20 },
+			{typeof(EventManagerBalancingData) , 21 },
+			{typeof(LoadingHintBalancingData) , 22 },
+			{typeof(GlobalDifficultyBalancingData) , 23 },
+			{typeof(ThirdPartyIdBalancingData) , 24 },
+			{typeof(SocialEnvironmentBalancingData) , 25 },
+			{typeof(ResourceCostPerLevelBalancingData) , 26 },
+			{typeof(ExperienceLevelBalancingData) , 27 },
+			{typeof(CraftingRecipeBalancingData) , 28 },
+			{typeof(ScoreBalancingData) , 29 },
+			{typeof(ShopBalancingData) , 30 },
+			{typeof(ShopOfferBalancingData) , 31 },
+			{typeof(SkillBalancingData) , 32 },
+			{typeof(BasicItemBalancingData) , 33 },
+			{typeof(ConsumableItemBalancingData) , 34 },
+			{typeof(ClassItemBalancingData) , 35 },
+			{typeof(CraftingItemBalancingData) , 36 },
+			{typeof(EquipmentBalancingData) , 37 },
+			{typeof(BaseRequestDTO) , 38 },
+			{typeof(ReadMessages) , 39 },
+			{typeof(InspectFriends) , 40 },
+			{typeof(SendMessage) , 41 },
+			{typeof(Friends) , 42 },
+			{typeof(RetrieveMessages) , 43 },
+			{typeof(Hello) , 44 },
+			{typeof(BaseResponseDTO) , 45 },
+			{typeof(SocialEventResponse) , 46 },
+			{typeof(ReadMessagesResponse) , 47 },
+			{typeof(InspectFriendsResponse) , 48 },
+			{typeof(SuccessResponse) , 49 },
+			{typeof(FriendsResponse) , 50 },
+			{typeof(HelloResponse) , 51 },
+			{typeof(ProfileSyncResponse) , 52 },
+			{typeof(Ping) , 53 },
+			{typeof(PublicProfileSync) , 54 },
+			{typeof(RetrieveMessagesResponse) , 55 },
+			{typeof(SendMessageResponse) , 56 },
+			{typeof(EventPlacementBalancingData) , 57 },
+			{typeof(AssetData) , 58 },
+			{typeof(AssetInfo) , 59 },
+			{typeof(ChronicleCaveData) , 60 },
+			{typeof(ChronicleCaveFloorData) , 61 },
+			{typeof(EventData) , 62 },
+			{typeof(EventManagerData) , 63 },
+			{typeof(CustomMessage) , 64 },
+			{typeof(EventItemData) , 65 },
+			{typeof(MasteryItemData) , 66 },
+			{typeof(SocialEnvironmentData) , 67 },
+			{typeof(PublicPlayerData) , 68 },
+			{typeof(HotspotScoreData) , 69 },
+			{typeof(MessageDataIncoming) , 70 },
+			{typeof(MessageDataOutgoing) , 71 },
+			{typeof(SerializedLocalizedTexts) , 72 },
+			{typeof(TimingData) , 73 },
+			{typeof(IHasLootData) , 74 },
+			{typeof(IHasLootBalancing) , 75 },
+			{typeof(InventoryBalancingData) , 76 },
+			{typeof(LootTableBalancingData) , 77 },
+			{typeof(WorldBalancingData) , 78 },
+			{typeof(ProfileSync) , 79 },
+			{typeof(SyncResultType) , 80 },
+			{typeof(SocialEvent) , 81 },
+			{typeof(LootTableEntry) , 82 },
+			{typeof(BattleParticipantTableEntry) , 83 },
+			{typeof(BattleEffect) , 84 },
+			{typeof(EquipmentPerk) , 85 },
+			{typeof(NamedFloatValueTable) , 86 },
+			{typeof(LootInfoData) , 87 },
+			{typeof(LevelRangeValueTable) , 88 },
+			{typeof(Requirement) , 89 },
+			{typeof(AiCombo) , 90 },
+			{typeof(VictoryCondition) , 91 },
+			{typeof(BirdData) , 92 },
+			{typeof(ClassItemData) , 93 },
+			{typeof(PigData) , 94 },
+			{typeof(FriendData) , 95 },
+			{typeof(HotspotData) , 96 },
+			{typeof(InventoryData) , 97 },
+			{typeof(ConsumableItemData) , 98 },
+			{typeof(BasicItemData) , 99 },
+			{typeof(CraftingRecipeData) , 100 },
+			{typeof(CraftingItemData) , 101 },
+			{typeof(EquipmentData) , 102 },
+			{typeof(PlayerData) , 103 },
+			{typeof(SocialEventData) , 104 },
+			{typeof(WorldData) , 105 },
+			{typeof(IHasInventoryData) , 106 },
+			{typeof(SerializedBalancingDataContainer) , 107 },
+			{typeof(CharacterSizeType) , 108 },
+			{typeof(Faction) , 109 },
+			{typeof(KeyValuePair<String,Int32>) , 110 },
+			{typeof(ScoringStrategy) , 111 },
+			{typeof(KeyValuePair<Faction,string>) , 112 },
+			{typeof(BattleParticipantTableType) , 113 },
+			{typeof(HotspotType) , 114 },
+			{typeof(ConditionalLootTableDropTrigger) , 115 },
+			{typeof(InventoryItemType) , 116 },
+			{typeof(KeyValuePair<Int32,Int32>) , 117 },
+			{typeof(RelativeLevelType) , 118 },
+			{typeof(KeyValuePair<String,Single>) , 119 },
+			{typeof(SkillTargetTypes) , 120 },
+			{typeof(SkillEffectTypes) , 121 },
+			{typeof(PigTargetingBehavior) , 122 },
+			{typeof(InterruptAction) , 123 },
+			{typeof(KeyValuePair<String,String[]>) , 124 },
+			{typeof(KeyValuePair<String,PublicPlayerData>) , 125 },
+			{typeof(ForceSyncType) , 126 },
+			{typeof(KeyValuePair<String,AssetInfo>) , 127 },
+			{typeof(EventManagerState) , 128 },
+			{typeof(KeyValuePair<String,uint>) , 129 },
+			{typeof(KeyValuePair<String,List<String>>) , 130 },
+			{typeof(KeyValuePair<LocationType,int>) , 131 },
+			{typeof(MessageType) , 132 },
+			{typeof(KeyValuePair<String,String>) , 133 },
+			{typeof(LootTableType) , 134 },
+			{typeof(BattleEffectType) , 135 },
+			{typeof(EffectTriggerType) , 136 },
+			{typeof(PerkType) , 137 },
+			{typeof(RequirementType) , 138 },
+			{typeof(VictoryConditionTypes) , 139 },
+			{typeof(HotspotUnlockState) , 140 },
+			{typeof(EquipmentSource) , 141 },
+			{typeof(KeyValuePair<String,DateTime>) , 142 },
+			{typeof(KeyValuePair<String,Boolean>) , 143 },
+			{typeof(SocialEventType) , 144 },
+			{typeof(KeyValuePair<String,Byte[]>) , 145 },
+			{typeof(LocationType) , 146 }
+		};
+	}
+	private static void Write(BirdBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(PigBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(BattleBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ChronicleCaveBattleBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(BattleParticipantTableBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ChronicleCaveBattleParticipantTableBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ChronicleCaveFloorBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ClientConfigBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(BonusPerFriendBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(HotspotBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ChronicleCaveHotspotBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ChronicleCaveBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ConditionalInventoryBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(CustomMessageBalancingData a, ProtoWriter b)
+	{
+	}
+	/// <summary>
+	/// The parameter is an interface type, so overload resolution picks this method only when the
+	/// static type is the interface. A concrete class such as EventItemBalancingData binds to its
+	/// own overload if one exists.
+	/// </summary>
+	private static void Write(IInventoryItemBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(EventItemBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(MasteryItemBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(EventBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(EventManagerBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(LoadingHintBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(GlobalDifficultyBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ThirdPartyIdBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(SocialEnvironmentBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ResourceCostPerLevelBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ExperienceLevelBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(CraftingRecipeBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ScoreBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ShopBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ShopOfferBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(SkillBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(BasicItemBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ConsumableItemBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ClassItemBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(CraftingItemBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(EquipmentBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(BaseRequestDTO a, ProtoWriter b)
+	{
+	}
+	private static void Write(ReadMessages a, ProtoWriter b)
+	{
+	}
+	private static void Write(InspectFriends a, ProtoWriter b)
+	{
+	}
+	private static void Write(SendMessage a, ProtoWriter b)
+	{
+	}
+	private static void Write(Friends a, ProtoWriter b)
+	{
+	}
+	private static void Write(RetrieveMessages a, ProtoWriter b)
+	{
+	}
+	private static void Write(Hello a, ProtoWriter b)
+	{
+	}
+	private static void Write(BaseResponseDTO a, ProtoWriter b)
+	{
+	}
+	private static void Write(SocialEventResponse a, ProtoWriter b)
+	{
+	}
+	private static void Write(ReadMessagesResponse a, ProtoWriter b)
+	{
+	}
+	private static void Write(InspectFriendsResponse a, ProtoWriter b)
+	{
+	}
+	private static void Write(SuccessResponse a, ProtoWriter b)
+	{
+	}
+	private static void Write(FriendsResponse a, ProtoWriter b)
+	{
+	}
+	private static void Write(HelloResponse a, ProtoWriter b)
+	{
+	}
+	private static void Write(ProfileSyncResponse a, ProtoWriter b)
+	{
+	}
+	private static void Write(Ping a, ProtoWriter b)
+	{
+	}
+	private static void Write(PublicProfileSync a, ProtoWriter b)
+	{
+	}
+	private static void Write(RetrieveMessagesResponse a, ProtoWriter b)
+	{
+	}
+	private static void Write(SendMessageResponse a, ProtoWriter b)
+	{
+	}
+	private static void Write(EventPlacementBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(AssetData a, ProtoWriter b)
+	{
+	}
+	private static void Write(AssetInfo a, ProtoWriter b)
+	{
+	}
+	private static void Write(ChronicleCaveData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ChronicleCaveFloorData a, ProtoWriter b)
+	{
+	}
+	private static void Write(EventData a, ProtoWriter b)
+	{
+	}
+	private static void Write(EventManagerData a, ProtoWriter b)
+	{
+	}
+	private static void Write(CustomMessage a, ProtoWriter b)
+	{
+	}
+	private static void Write(EventItemData a, ProtoWriter b)
+	{
+	}
+	private static void Write(MasteryItemData a, ProtoWriter b)
+	{
+	}
+	private static void Write(SocialEnvironmentData a, ProtoWriter b)
+	{
+	}
+	private static void Write(PublicPlayerData a, ProtoWriter b)
+	{
+	}
+	private static void Write(HotspotScoreData a, ProtoWriter b)
+	{
+	}
+	private static void Write(MessageDataIncoming a, ProtoWriter b)
+	{
+	}
+	private static void Write(MessageDataOutgoing a, ProtoWriter b)
+	{
+	}
+	private static void Write(SerializedLocalizedTexts a, ProtoWriter b)
+	{
+	}
+	private static void Write(TimingData a, ProtoWriter b)
+	{
+	}
+	/// <summary>
+	/// Overload for the interface type, which has its own key. Calls made through an IHasLootData
+	/// reference resolve here, not to a concrete type's overload.
+	/// </summary>
+	private static void Write(IHasLootData a, ProtoWriter b)
+	{
+	}
+	private static void Write(IHasLootBalancing a, ProtoWriter b)
+	{
+	}
+	private static void Write(InventoryBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(LootTableBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(WorldBalancingData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ProfileSync a, ProtoWriter b)
+	{
+	}
+	private static void Write(SyncResultType a, ProtoWriter b)
+	{
+	}
+	private static void Write(SocialEvent a, ProtoWriter b)
+	{
+	}
+	private static void Write(LootTableEntry a, ProtoWriter b)
+	{
+	}
+	private static void Write(BattleParticipantTableEntry a, ProtoWriter b)
+	{
+	}
+	private static void Write(BattleEffect a, ProtoWriter b)
+	{
+	}
+	private static void Write(EquipmentPerk a, ProtoWriter b)
+	{
+	}
+	private static void Write(NamedFloatValueTable a, ProtoWriter b)
+	{
+	}
+	private static void Write(LootInfoData a, ProtoWriter b)
+	{
+	}
+	private static void Write(LevelRangeValueTable a, ProtoWriter b)
+	{
+	}
+	private static void Write(Requirement a, ProtoWriter b)
+	{
+	}
+	private static void Write(AiCombo a, ProtoWriter b)
+	{
+	}
+	private static void Write(VictoryCondition a, ProtoWriter b)
+	{
+	}
+	private static void Write(BirdData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ClassItemData a, ProtoWriter b)
+	{
+	}
+	private static void Write(PigData a, ProtoWriter b)
+	{
+	}
+	private static void Write(FriendData a, ProtoWriter b)
+	{
+	}
+	private static void Write(HotspotData a, ProtoWriter b)
+	{
+	}
+	private static void Write(InventoryData a, ProtoWriter b)
+	{
+	}
+	private static void Write(ConsumableItemData a, ProtoWriter b)
+	{
+	}
+	private static void Write(BasicItemData a, ProtoWriter b)
+	{
+	}
+	private static void Write(CraftingRecipeData a, ProtoWriter b)
+	{
+	}
+	private static void Write(CraftingItemData a, ProtoWriter b)
+	{
+	}
+	private static void Write(EquipmentData a, ProtoWriter b)
+	{
+	}
+	private static void Write(PlayerData a, ProtoWriter b)
+	{
+	}
+	private static void Write(SocialEventData a, ProtoWriter b)
+	{
+	}
+	private static void Write(WorldData a, ProtoWriter b)
+	{
+	}
+	private static void Write(IHasInventoryData a, ProtoWriter b)
+	{
+	}
+	private static void Write(SerializedBalancingDataContainer a, ProtoWriter b)
+	{
+	}
+	/// <summary>
+	/// Enum overloads take the value by copy. Overload resolution uses the exact enum type, so an
+	/// int never binds here without a cast.
+	/// </summary>
+	private static void Write(CharacterSizeType a, ProtoWriter b)
+	{
+	}
+	private static void Write(Faction a, ProtoWriter b)
+	{
+	}
+	/// <summary>
+	/// KeyValuePair is a struct, so the pair arrives as a copy and its Key may be null for
+	/// reference key types. Each generic shape binds only to the overload with exactly matching
+	/// type arguments.
+	/// </summary>
+	private static void Write(KeyValuePair<string,int> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(ScoringStrategy a, ProtoWriter b)
+	{
+	}
+	private static void Write(KeyValuePair<Faction,string> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(BattleParticipantTableType a, ProtoWriter b)
+	{
+	}
+	private static void Write(HotspotType a, ProtoWriter b)
+	{
+	}
+	private static void Write(ConditionalLootTableDropTrigger a, ProtoWriter b)
+	{
+	}
+	private static void Write(InventoryItemType a, ProtoWriter b)
+	{
+	}
+	private static void Write(KeyValuePair<int,int> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(RelativeLevelType a, ProtoWriter b)
+	{
+	}
+	private static void Write(KeyValuePair<string,float> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(SkillTargetTypes a, ProtoWriter b)
+	{
+	}
+	private static void Write(SkillEffectTypes a, ProtoWriter b)
+	{
+	}
+	private static void Write(PigTargetingBehavior a, ProtoWriter b)
+	{
+	}
+	private static void Write(InterruptAction a, ProtoWriter b)
+	{
+	}
+	private static void Write(KeyValuePair<string,string[]> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(KeyValuePair<string,PublicPlayerData> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(ForceSyncType a, ProtoWriter b)
+	{
+	}
+	private static void Write(KeyValuePair<string,AssetInfo> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(EventManagerState a, ProtoWriter b)
+	{
+	}
+	private static void Write(KeyValuePair<string,uint> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(KeyValuePair<string,List<string>> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(KeyValuePair<LocationType,int> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(MessageType a, ProtoWriter b)
+	{
+	}
+	private static void Write(KeyValuePair<string,string> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(LootTableType a, ProtoWriter b)
+	{
+	}
+	private static void Write(BattleEffectType a, ProtoWriter b)
+	{
+	}
+	private static void Write(EffectTriggerType a, ProtoWriter b)
+	{
+	}
+	private static void Write(PerkType a, ProtoWriter b)
+	{
+	}
+	private static void Write(RequirementType a, ProtoWriter b)
+	{
+	}
+	private static void Write(VictoryConditionTypes a, ProtoWriter b)
+	{
+	}
+	private static void Write(HotspotUnlockState a, ProtoWriter b)
+	{
+	}
+	private static void Write(EquipmentSource a, ProtoWriter b)
+	{
+	}
+	/// <summary>
+	/// DateTime is a struct, so its Kind travels with the value. Local and UTC values with the same
+	/// ticks are different DateTime instances.
+	/// </summary>
+	private static void Write(KeyValuePair<string,DateTime> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(KeyValuePair<string,bool> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(SocialEventType a, ProtoWriter b)
+	{
+	}
+	/// <summary>
+	/// The byte array inside the pair is a reference. The pair copy still shares the same array
+	/// with the caller.
+	/// </summary>
+	private static void Write(KeyValuePair<string,byte[]> a, ProtoWriter b)
+	{		
+	}
+	private static void Write(LocationType a, ProtoWriter b)
+	{
+	}
+	/// <summary>
+	/// Override of TypeModel's serialization entry point. The int parameter is the per-type key,
+	/// which in knownTypes is always 3 or higher, and the object parameter is the instance to write
+	/// with the given ProtoWriter.
+	/// </summary>
+	protected internal override void Serialize(int a, object b, ProtoWriter c)
+	{
+	}
+}
