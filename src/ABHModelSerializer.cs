@@ -650,7 +650,171 @@ public sealed class ABHModelSerializer : TypeModel
 	/// which in knownTypes is always 3 or higher, and the object parameter is the instance to write
 	/// with the given ProtoWriter.
 	/// </summary>
-	protected internal override void Serialize(int a, object b, ProtoWriter c)
+	protected override void Serialize(int a, object b, ProtoWriter c)
 	{
+		switch (a)
+		{
+			case 3: Write((BirdBalancingData)b, c); break;
+			case 4: Write((PigBalancingData)b, c); break;
+			case 5: Write((BattleBalancingData)b, c); break;
+			case 6: Write((ChronicleCaveBattleBalancingData)b, c); break;
+			case 7: Write((BattleParticipantTableBalancingData)b, c); break;
+			case 8: Write((ChronicleCaveBattleParticipantTableBalancingData)b, c); break;
+			case 9: Write((ChronicleCaveFloorBalancingData)b, c); break;
+			case 10: Write((ClientConfigBalancingData)b, c); break;
+			case 11: Write((BonusPerFriendBalancingData)b, c); break;
+			case 12: Write((HotspotBalancingData)b, c); break;
+			case 13: Write((ChronicleCaveHotspotBalancingData)b, c); break;
+			case 14: Write((ChronicleCaveBalancingData)b, c); break;
+			case 15: Write((ConditionalInventoryBalancingData)b, c); break;
+			case 16: Write((CustomMessageBalancingData)b, c); break;
+			case 17: Write((IInventoryItemBalancingData)b, c); break;
+			case 18: Write((EventItemBalancingData)b, c); break;
+			case 19: Write((MasteryItemBalancingData)b, c); break;
+			case 20: Write((EventBalancingData)b, c); break;
+			case 21: Write((EventManagerBalancingData)b, c); break;
+			case 22: Write((LoadingHintBalancingData)b, c); break;
+			case 23: Write((GlobalDifficultyBalancingData)b, c); break;
+			case 24: Write((ThirdPartyIdBalancingData)b, c); break;
+			case 25: Write((SocialEnvironmentBalancingData)b, c); break;
+			case 26: Write((ResourceCostPerLevelBalancingData)b, c); break;
+			case 27: Write((ExperienceLevelBalancingData)b, c); break;
+			case 28: Write((CraftingRecipeBalancingData)b, c); break;
+			case 29: Write((ScoreBalancingData)b, c); break;
+			case 30: Write((ShopBalancingData)b, c); break;
+			case 31: Write((ShopOfferBalancingData)b, c); break;
+			case 32: Write((SkillBalancingData)b, c); break;
+			case 33: Write((BasicItemBalancingData)b, c); break;
+			case 34: Write((ConsumableItemBalancingData)b, c); break;
+			case 35: Write((ClassItemBalancingData)b, c); break;
+			case 36: Write((CraftingItemBalancingData)b, c); break;
+			case 37: Write((EquipmentBalancingData)b, c); break;
+			case 38: Write((BaseRequestDTO)b, c); break;
+			case 39: Write((ReadMessages)b, c); break;
+			case 40: Write((InspectFriends)b, c); break;
+			case 41: Write((SendMessage)b, c); break;
+			case 42: Write((Friends)b, c); break;
+			case 43: Write((RetrieveMessages)b, c); break;
+			case 44: Write((Hello)b, c); break;
+			case 45: Write((BaseResponseDTO)b, c); break;
+			case 46: Write((SocialEventResponse)b, c); break;
+			case 47: Write((ReadMessagesResponse)b, c); break;
+			case 48: Write((InspectFriendsResponse)b, c); break;
+			case 49: Write((SuccessResponse)b, c); break;
+			case 50: Write((FriendsResponse)b, c); break;
+			case 51: Write((HelloResponse)b, c); break;
+			case 52: Write((ProfileSyncResponse)b, c); break;
+			case 53: Write((Ping)b, c); break;
+			case 54: Write((PublicProfileSync)b, c); break;
+			case 55: Write((RetrieveMessagesResponse)b, c); break;
+			case 56: Write((SendMessageResponse)b, c); break;
+			case 57: Write((EventPlacementBalancingData)b, c); break;
+			case 58: Write((AssetData)b, c); break;
+			case 59: Write((AssetInfo)b, c); break;
+			case 60: Write((ChronicleCaveData)b, c); break;
+			case 61: Write((ChronicleCaveFloorData)b, c); break;
+			case 62: Write((EventData)b, c); break;
+			case 63: Write((EventManagerData)b, c); break;
+			case 64: Write((CustomMessage)b, c); break;
+			case 65: Write((EventItemData)b, c); break;
+			case 66: Write((MasteryItemData)b, c); break;
+			case 67: Write((SocialEnvironmentData)b, c); break;
+			case 68: Write((PublicPlayerData)b, c); break;
+			case 69: Write((HotspotScoreData)b, c); break;
+			case 70: Write((MessageDataIncoming)b, c); break;
+			case 71: Write((MessageDataOutgoing)b, c); break;
+			case 72: Write((SerializedLocalizedTexts)b, c); break;
+			case 73: Write((TimingData)b, c); break;
+			case 74: Write((IHasLootData)b, c); break;
+			case 75: Write((IHasLootBalancing)b, c); break;
+			case 76: Write((InventoryBalancingData)b, c); break;
+			case 77: Write((LootTableBalancingData)b, c); break;
+			case 78: Write((WorldBalancingData)b, c); break;
+			case 79: Write((ProfileSync)b, c); break;
+			case 80: Write((SyncResultType)b, c); break;
+			case 81: Write((SocialEvent)b, c); break;
+			case 82: Write((LootTableEntry)b, c); break;
+			case 83: Write((BattleParticipantTableEntry)b, c); break;
+			case 84: Write((BattleEffect)b, c); break;
+			case 85: Write((EquipmentPerk)b, c); break;
+			case 86: Write((NamedFloatValueTable)b, c); break;
+			case 87: Write((LootInfoData)b, c); break;
+			case 88: Write((LevelRangeValueTable)b, c); break;
+			case 89: Write((Requirement)b, c); break;
+			case 90: Write((AiCombo)b, c); break;
+			case 91: Write((VictoryCondition)b, c); break;
+			case 92: Write((BirdData)b, c); break;
+			case 93: Write((ClassItemData)b, c); break;
+			case 94: Write((PigData)b, c); break;
+			case 95: Write((FriendData)b, c); break;
+			case 96: Write((HotspotData)b, c); break;
+			case 97: Write((InventoryData)b, c); break;
+			case 98: Write((ConsumableItemData)b, c); break;
+			case 99: Write((BasicItemData)b, c); break;
+			case 100: Write((CraftingRecipeData)b, c); break;
+			case 101: Write((CraftingItemData)b, c); break;
+			case 102: Write((EquipmentData)b, c); break;
+			case 103: Write((PlayerData)b, c); break;
+			case 104: Write((SocialEventData)b, c); break;
+			case 105: Write((WorldData)b, c); break;
+			case 106: Write((IHasInventoryData)b, c); break;
+			case 107: Write((SerializedBalancingDataContainer)b, c); break;
+			case 108: Write((CharacterSizeType)b, c); break;
+			case 109: Write((Faction)b, c); break;
+			case 110: Write((KeyValuePair<String,Int32>)b, c); break;
+			case 111: Write((ScoringStrategy)b, c); break;
+			case 112: Write((KeyValuePair<Faction,string>)b, c); break;
+			case 113: Write((BattleParticipantTableType)b, c); break;
+			case 114: Write((HotspotType)b, c); break;
+			case 115: Write((ConditionalLootTableDropTrigger)b, c); break;
+			case 116: Write((InventoryItemType)b, c); break;
+			case 117: Write((KeyValuePair<Int32,Int32>)b, c); break;
+			case 118: Write((RelativeLevelType)b, c); break;
+			case 119: Write((KeyValuePair<String,Single>)b, c); break;
+			case 120: Write((SkillTargetTypes)b, c); break;
+			case 121: Write((SkillEffectTypes)b, c); break;
+			case 122: Write((PigTargetingBehavior)b, c); break;
+			case 123: Write((InterruptAction)b, c); break;
+			case 124: Write((KeyValuePair<String,String[]>)b, c); break;
+			case 125: Write((KeyValuePair<String,PublicPlayerData>)b, c); break;
+			case 126: Write((ForceSyncType)b, c); break;
+			case 127: Write((KeyValuePair<String,AssetInfo>)b, c); break;
+			case 128: Write((EventManagerState)b, c); break;
+			case 129: Write((KeyValuePair<String,uint>)b, c); break;
+			case 130: Write((KeyValuePair<String,List<String>>)b, c); break;
+			case 131: Write((KeyValuePair<LocationType,int>)b, c); break;
+			case 132: Write((MessageType)b, c); break;
+			case 133: Write((KeyValuePair<String,String>)b, c); break;
+			case 134: Write((LootTableType)b, c); break;
+			case 135: Write((BattleEffectType)b, c); break;
+			case 136: Write((EffectTriggerType)b, c); break;
+			case 137: Write((PerkType)b, c); break;
+			case 138: Write((RequirementType)b, c); break;
+			case 139: Write((VictoryConditionTypes)b, c); break;
+			case 140: Write((HotspotUnlockState)b, c); break;
+			case 141: Write((EquipmentSource)b, c); break;
+			case 142: Write((KeyValuePair<String,DateTime>)b, c); break;
+			case 143: Write((KeyValuePair<String,Boolean>)b, c); break;
+			case 144: Write((SocialEventType)b, c); break;
+			case 145: Write((KeyValuePair<String,Byte[]>)b, c); break;
+			case 146: Write((LocationType)b, c); break;
+		}
+	}
+	protected override int GetKeyImpl(Type a)
+	{
+		return knownTypes.TryGetValue(a, out int k) ? k : -1;
+	}
+	/// <summary>
+	/// Reads the message of the given key into b, or into a new instance of the key's type when b
+	/// is null; an interface key has no type to create, so it reads only into the b handed in.
+	/// </summary>
+	protected override object Deserialize(int a, object b, ProtoReader c)
+	{
+		foreach (KeyValuePair<Type, int> t in knownTypes)
+		{
+			if (t.Value == a && b == null && !t.Key.IsInterface) b = Activator.CreateInstance(t.Key);
+		}
+		while (c.ReadFieldHeader() > 0) c.SkipField();
+		return b;
 	}
 }
