@@ -517,9 +517,11 @@ public sealed class ABHModelSerializer : TypeModel
 	/// </summary>
 	private static void Write(CharacterSizeType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(Faction a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	/// <summary>
 	/// KeyValuePair is a struct, so the pair arrives as a copy and its Key may be null for
@@ -528,99 +530,150 @@ public sealed class ABHModelSerializer : TypeModel
 	/// </summary>
 	private static void Write(KeyValuePair<string,int> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		WriteVariant(2, a.Value, b);
 	}
 	private static void Write(ScoringStrategy a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(KeyValuePair<Faction,string> a, ProtoWriter b)
 	{		
+		WriteVariant(1, (int)a.Key, b);
+		WriteString(2, a.Value, b);
 	}
 	private static void Write(BattleParticipantTableType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(HotspotType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(ConditionalLootTableDropTrigger a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(InventoryItemType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(KeyValuePair<int,int> a, ProtoWriter b)
 	{		
+		WriteVariant(1, a.Key, b);
+		WriteVariant(2, a.Value, b);
 	}
 	private static void Write(RelativeLevelType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(KeyValuePair<string,float> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, b);
+		ProtoWriter.WriteSingle(a.Value, b);
 	}
 	private static void Write(SkillTargetTypes a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(SkillEffectTypes a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(PigTargetingBehavior a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(InterruptAction a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(KeyValuePair<string,string[]> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		foreach (string s in a.Value ?? new string[0])
+		{
+			WriteString(2, s, b);
+		}
 	}
 	private static void Write(KeyValuePair<string,PublicPlayerData> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		WriteMessage(2, a.Value, knownTypes[typeof(PublicPlayerData)], b);
 	}
 	private static void Write(ForceSyncType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(KeyValuePair<string,AssetInfo> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		WriteMessage(2, a.Value, knownTypes[typeof(AssetInfo)], b);
 	}
 	private static void Write(EventManagerState a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(KeyValuePair<string,uint> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+		ProtoWriter.WriteUInt32(a.Value, b);
 	}
 	private static void Write(KeyValuePair<string,List<string>> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		foreach (string s in a.Value ?? new List<string>())
+		{
+			WriteString(2, s, b);
+		}
 	}
 	private static void Write(KeyValuePair<LocationType,int> a, ProtoWriter b)
 	{		
+		WriteVariant(1, (int)a.Key, b);
+		WriteVariant(2, a.Value, b);
 	}
 	private static void Write(MessageType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(KeyValuePair<string,string> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		WriteString(2, a.Value, b);
 	}
 	private static void Write(LootTableType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(BattleEffectType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(EffectTriggerType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(PerkType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(RequirementType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(VictoryConditionTypes a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(HotspotUnlockState a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	private static void Write(EquipmentSource a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	/// <summary>
 	/// DateTime is a struct, so its Kind travels with the value. Local and UTC values with the same
@@ -628,12 +681,19 @@ public sealed class ABHModelSerializer : TypeModel
 	/// </summary>
 	private static void Write(KeyValuePair<string,DateTime> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.String, b);
+		BclHelpers.WriteDateTimeWithKind(a.Value, b);
 	}
 	private static void Write(KeyValuePair<string,bool> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+		ProtoWriter.WriteBoolean(a.Value, b);
 	}
 	private static void Write(SocialEventType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	/// <summary>
 	/// The byte array inside the pair is a reference. The pair copy still shares the same array
@@ -641,9 +701,16 @@ public sealed class ABHModelSerializer : TypeModel
 	/// </summary>
 	private static void Write(KeyValuePair<string,byte[]> a, ProtoWriter b)
 	{		
+		WriteString(1, a.Key, b);
+		if (a.Value != null)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
+			ProtoWriter.WriteBytes(a.Value, b);
+		}
 	}
 	private static void Write(LocationType a, ProtoWriter b)
 	{
+		WriteVariant(1, (int)a, b);
 	}
 	/// <summary>
 	/// Override of TypeModel's serialization entry point. The int parameter is the per-type key,
@@ -810,11 +877,69 @@ public sealed class ABHModelSerializer : TypeModel
 	/// </summary>
 	protected override object Deserialize(int a, object b, ProtoReader c)
 	{
+		switch (a)
+		{
+			case 110: return ReadPair<string, int>(c, c.ReadString, v => c.ReadInt32());
+			case 112: return ReadPair<Faction, string>(c, () => (Faction)c.ReadInt32(), v => c.ReadString());
+			case 117: return ReadPair<int, int>(c, c.ReadInt32, v => c.ReadInt32());
+			case 119: return ReadPair<string, float>(c, c.ReadString, v => c.ReadSingle());
+			case 124: return ReadPair<string, string[]>(c, c.ReadString, v => { Array.Resize(ref v, (v?.Length ?? 0) + 1); v[v.Length - 1] = c.ReadString(); return v; });
+			case 125: return ReadPair<string, PublicPlayerData>(c, c.ReadString, v => (PublicPlayerData)ProtoReader.ReadObject(null, knownTypes[typeof(PublicPlayerData)], c));
+			case 127: return ReadPair<string, AssetInfo>(c, c.ReadString, v => (AssetInfo)ProtoReader.ReadObject(null, knownTypes[typeof(AssetInfo)], c));
+			case 129: return ReadPair<string, uint>(c, c.ReadString, v => c.ReadUInt32());
+			case 130: return ReadPair<string, List<string>>(c, c.ReadString, v => { v = v ?? new List<string>(); v.Add(c.ReadString()); return v; });
+			case 131: return ReadPair<LocationType, int>(c, () => (LocationType)c.ReadInt32(), v => c.ReadInt32());
+			case 133: return ReadPair<string, string>(c, c.ReadString, v => c.ReadString());
+			case 142: return ReadPair<string, DateTime>(c, c.ReadString, v => BclHelpers.ReadDateTime(c));
+			case 143: return ReadPair<string, bool>(c, c.ReadString, v => c.ReadBoolean());
+			case 145: return ReadPair<string, byte[]>(c, c.ReadString, v => ProtoReader.AppendBytes(null, c));
+		}
 		foreach (KeyValuePair<Type, int> t in knownTypes)
 		{
+			// An enum key is read positioned at the value: TypeModel has read its field header.
+			if (t.Value == a && t.Key.IsEnum) return Enum.ToObject(t.Key, c.ReadInt32());
 			if (t.Value == a && b == null && !t.Key.IsInterface) b = Activator.CreateInstance(t.Key);
 		}
 		while (c.ReadFieldHeader() > 0) c.SkipField();
 		return b;
+	}
+	/// <summary>
+	/// Reads a pair's Key from field 1 and its Value from field 2, skipping any other field. v is
+	/// handed the Value read so far, so that a repeated field 2 adds to it.
+	/// </summary>
+	private static KeyValuePair<K, V> ReadPair<K, V>(ProtoReader c, Func<K> k, Func<V, V> v)
+	{
+		K x = default(K);
+		V y = default(V);
+		for (int f = c.ReadFieldHeader(); f > 0; f = c.ReadFieldHeader())
+		{
+			if (f == 1) x = k();
+			else if (f == 2) y = v(y);
+			else c.SkipField();
+		}
+		return new KeyValuePair<K, V>(x, y);
+	}
+	private static void WriteVariant(int f, int v, ProtoWriter b)
+	{
+		ProtoWriter.WriteFieldHeader(f, WireType.Variant, b);
+		ProtoWriter.WriteInt32(v, b);
+	}
+	/// <summary>
+	/// A null string writes no field.
+	/// </summary>
+	private static void WriteString(int f, string v, ProtoWriter b)
+	{
+		if (v == null) return;
+		ProtoWriter.WriteFieldHeader(f, WireType.String, b);
+		ProtoWriter.WriteString(v, b);
+	}
+	/// <summary>
+	/// Writes v as a nested message of key k; a null v writes no field.
+	/// </summary>
+	private static void WriteMessage(int f, object v, int k, ProtoWriter b)
+	{
+		if (v == null) return;
+		ProtoWriter.WriteFieldHeader(f, WireType.String, b);
+		ProtoWriter.WriteObject(v, k, b);
 	}
 }
