@@ -872,8 +872,9 @@ public sealed class ABHModelSerializer : TypeModel
 		return knownTypes.TryGetValue(a, out int k) ? k : -1;
 	}
 	/// <summary>
-	/// Reads the message of the given key into b, or into a new instance of the key's type when b
-	/// is null; an interface key has no type to create, so it reads only into the b handed in.
+	/// Reads a pair key into a new pair and an enum key into its value. Any other key reads its
+	/// message into b, or into a new instance of the key's type when b is null; an interface key
+	/// has no type to create, so it reads only into the b handed in.
 	/// </summary>
 	protected override object Deserialize(int a, object b, ProtoReader c)
 	{
